@@ -1,4 +1,4 @@
-// Stand-in for the ship-upgrades mod's weight upgrade that the plug-in has recalculate the weight.
+// Stand-in for the ship-upgrades mod's weight upgrade, which recalculates the player's weight.
 namespace MoreShipUpgrades.UpgradeComponents.TierUpgrades.AttributeUpgrades
 {
     public class BackMuscles
